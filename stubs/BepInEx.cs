@@ -6,15 +6,8 @@ namespace BepInEx
     [AttributeUsage(AttributeTargets.Class)]
     public class BepInPlugin : Attribute
     {
-        public readonly string GUID;
-        public readonly string Name;
-        public readonly string Version;
-
         public BepInPlugin(string GUID, string Name, string Version)
         {
-            this.GUID = GUID;
-            this.Name = Name;
-            this.Version = Version;
         }
     }
 

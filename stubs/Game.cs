@@ -75,12 +75,10 @@ public class InGameTranslator
     {
         public static readonly LanguageID English = new LanguageID();
         public static readonly LanguageID Japanese = new LanguageID();
-        public static readonly LanguageID Korean = new LanguageID();
-        public static readonly LanguageID Chinese = new LanguageID();
 
         public static bool UsesCapitals(LanguageID id)
         {
-            return id != Japanese && id != Korean && id != Chinese;
+            return id != Japanese;
         }
     }
 }

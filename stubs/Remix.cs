@@ -40,13 +40,11 @@ namespace Menu.Remix.MixedUI
 {
     public class OpTab
     {
-        public readonly OptionInterface owner;
         public readonly string name;
         public readonly List<UIelement> items = new List<UIelement>();
 
         public OpTab(OptionInterface owner, string name)
         {
-            this.owner = owner;
             this.name = name;
         }
 
