@@ -27,12 +27,12 @@ namespace SillyNames
             // The key strings are what the saved config file is keyed by. Renaming a key loses the
             // player's earlier choice for it, and the setting goes back to its default. Every
             // category starts out enabled (true).
-            this.moonMeme = this.config.Bind<bool>("moonMeme", true, (ConfigurableInfo)null);
-            this.moonCute = this.config.Bind<bool>("moonCute", true, (ConfigurableInfo)null);
-            this.moonInsult = this.config.Bind<bool>("moonInsult", true, (ConfigurableInfo)null);
-            this.pebblesMeme = this.config.Bind<bool>("pebblesMeme", true, (ConfigurableInfo)null);
-            this.pebblesCute = this.config.Bind<bool>("pebblesCute", true, (ConfigurableInfo)null);
-            this.pebblesInsult = this.config.Bind<bool>("pebblesInsult", true, (ConfigurableInfo)null);
+            this.moonMeme = this.config.Bind<bool>("moonMeme", true);
+            this.moonCute = this.config.Bind<bool>("moonCute", true);
+            this.moonInsult = this.config.Bind<bool>("moonInsult", true);
+            this.pebblesMeme = this.config.Bind<bool>("pebblesMeme", true);
+            this.pebblesCute = this.config.Bind<bool>("pebblesCute", true);
+            this.pebblesInsult = this.config.Bind<bool>("pebblesInsult", true);
         }
 
         public override void Initialize()
@@ -42,7 +42,7 @@ namespace SillyNames
 
             // Tabs is assigned before AddItems, so the tab already belongs to this interface when
             // elements are added to it.
-            this.Tabs = (new OpTab[] {menu});
+            this.Tabs = new OpTab[] { menu };
 
             // The coordinates are absolute positions. Rows step down by 50 units from the top
             // (550) to 150, and each checkbox sits at x=10 with its label at x=50, to the right of

@@ -1,10 +1,6 @@
 // Stand-in for the game's Remix settings menu: a mod's settings, its page and the elements on it.
 using System.Collections.Generic;
 
-public class ConfigurableInfo
-{
-}
-
 public class Configurable<T>
 {
     public readonly string key;
@@ -29,7 +25,7 @@ public class OptionInterface
 
     public class ConfigHolder
     {
-        public Configurable<T> Bind<T>(string key, T defaultValue, ConfigurableInfo info)
+        public Configurable<T> Bind<T>(string key, T defaultValue)
         {
             return new Configurable<T>(key, defaultValue);
         }
