@@ -6,7 +6,8 @@ using UnityEngine;
 namespace SillyNames
 {
     [BepInPlugin(PLUGIN_GUID, PLUGIN_NAME, PLUGIN_VERSION)]
-    public class SillyNamesMain : BaseUnityPlugin    {
+    public class SillyNamesMain : BaseUnityPlugin
+    {
         public const string PLUGIN_GUID = "WELDAZO.SillyNames";
         public const string PLUGIN_NAME = "Silly Names";
         public const string PLUGIN_VERSION = "1.18";
@@ -101,7 +102,7 @@ namespace SillyNames
             }
 
             // Capitalise
-            if (name.Length > 0 & capitalized && InGameTranslator.LanguageID.UsesCapitals(self.oracle.room.game.rainWorld.inGameTranslator.currentLanguage))
+            if (name.Length > 0 && capitalized && InGameTranslator.LanguageID.UsesCapitals(self.oracle.room.game.rainWorld.inGameTranslator.currentLanguage))
             {
                 name = name.Substring(0, 1).ToUpper() + name.Substring(1);
             }
@@ -143,7 +144,7 @@ namespace SillyNames
             }
 
             // Capitalise
-            if (name.Length > 0 & capitalized && InGameTranslator.LanguageID.UsesCapitals(self.oracle.room.game.rainWorld.inGameTranslator.currentLanguage))
+            if (name.Length > 0 && capitalized && InGameTranslator.LanguageID.UsesCapitals(self.oracle.room.game.rainWorld.inGameTranslator.currentLanguage))
             {
                 name = name.Substring(0, 1).ToUpper() + name.Substring(1);
             }
